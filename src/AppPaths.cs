@@ -6,9 +6,10 @@ public static class AppPaths
     public const string LegacyAppName = "ImapStahovac";
 
     /// <summary>
-    /// ProcessPath can be null, so the Windows Forms executable path is used as a backup.
+    /// ProcessPath can be null, so the Windows Forms executable path is used as a backup. Under Mono
+    /// ProcessPath names the runtime (mono-sgen), not this program, so it is skipped there.
     /// </summary>
-    public static string CurrentExecutablePath => Environment.ProcessPath ?? Application.ExecutablePath;
+    public static string CurrentExecutablePath => (Type.GetType("Mono.Runtime") is null ? Environment.ProcessPath : null) ?? Application.ExecutablePath;
 
     public static string CurrentExecutableDirectory =>
         Path.GetDirectoryName(CurrentExecutablePath) ?? AppContext.BaseDirectory;

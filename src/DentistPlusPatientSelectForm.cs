@@ -379,7 +379,7 @@ public sealed partial class DentistPlusPatientSelectForm : Form
             // Every token must match at least one field, first name, last name or insurance
             // number, in any order. For example, "nov 85" matches a last name containing "nov"
             // together with an insurance number containing "85". Blank input applies no filter.
-            var tokens = search.Split(' ', StringSplitOptions.RemoveEmptyEntries | StringSplitOptions.TrimEntries);
+            var tokens = search.Split((char[]?)null, StringSplitOptions.RemoveEmptyEntries);
             query = query.Where(patient => tokens.All(token =>
                 Contains(patient.InsuranceNumber, token) ||
                 Contains(patient.FirstName, token) ||

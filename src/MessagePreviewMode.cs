@@ -1,0 +1,8 @@
+namespace MailDeskHelper;
+
+public enum MessagePreviewMode
+{
+    PlainText,
+    RichTextBox,
+    WebView2
+}
