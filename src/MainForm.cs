@@ -24,6 +24,14 @@ public sealed partial class MainForm : Form
         btnNavSettings.Click += (_, _) => ShowPage(connectionPage);
         btnNavLog.Click += (_, _) => ShowPage(logPage);
         btnNavAbout.Click += (_, _) => ShowAbout();
+        foreach (var button in new[] { connectionPage.btnSaveAndConnect, downloadPage.btnStartDownload, messagesPage.btnRefreshMessages, messagesPage.btnCopyAttachments, messagesPage.btnSendToDentistPlus, messagesPage.btnSendSelectedTextToDentistPlus })
+        {
+            button.Kind = AppButtonKind.Primary;
+        }
+
+        downloadPage.btnDeleteLocalMessages.Kind = AppButtonKind.Danger;
+        messagesPage.btnDeleteServerMessage.Kind = AppButtonKind.Danger;
+        InitializeSettingsAndLogPages();
 
         AppTheme.ApplyVisuals(this);
         ShowPage(downloadPage);
