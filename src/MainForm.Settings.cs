@@ -28,8 +28,6 @@ public sealed partial class MainForm
             AppPaths.Ensure();
             OpenWithShell(AppPaths.RoamingDataRoot);
         };
-        page.btnSaveAndConnect.Click += (_, _) => SaveSettings();
-        page.btnSaveAndStart.Click += (_, _) => SaveSettings();
         LoadSettingsIntoControls();
 
         logPage.txtLog.Text = _log.ReadAll();
@@ -73,30 +71,30 @@ public sealed partial class MainForm
         }
     }
 
-    private void ReadSettingsFromControls()
+    private void ReadSettingsFromControls(AppSettings settings)
     {
         var page = connectionPage;
-        var secondary = _settings.SecondaryAccount;
-        _settings.Email = page.txtEmail.Text.Trim();
-        _settings.Password = page.txtPassword.Text;
-        _settings.Host = page.txtHost.Text.Trim();
-        _settings.Port = (int)page.numPort.Value;
-        _settings.UseSsl = page.chkSsl.Checked;
-        _settings.CheckCertificateRevocation = page.chkCheckCertificateRevocation.Checked;
+        var secondary = settings.SecondaryAccount;
+        settings.Email = page.txtEmail.Text.Trim();
+        settings.Password = page.txtPassword.Text;
+        settings.Host = page.txtHost.Text.Trim();
+        settings.Port = (int)page.numPort.Value;
+        settings.UseSsl = page.chkSsl.Checked;
+        settings.CheckCertificateRevocation = page.chkCheckCertificateRevocation.Checked;
         secondary.Email = page.txtSecondaryEmail.Text.Trim();
         secondary.Password = page.txtSecondaryPassword.Text;
         secondary.Host = page.txtSecondaryHost.Text.Trim();
         secondary.Port = (int)page.numSecondaryPort.Value;
         secondary.UseSsl = page.chkSecondarySsl.Checked;
         secondary.CheckCertificateRevocation = page.chkSecondaryCheckCertificateRevocation.Checked;
-        _settings.Folders = page.txtFolders.Lines.ToList();
+        settings.Folders = page.txtFolders.Lines.ToList();
         secondary.Folders = page.txtSecondaryFolders.Lines.ToList();
-        _settings.SavePath = page.txtSavePath.Text.Trim();
-        _settings.FromDate = page.dtFrom.Value.Date;
-        _settings.ToDate = page.dtTo.Value.Date;
-        _settings.DownloadAttachments = page.chkDownloadAttachments.Checked;
-        _settings.SkipDuplicates = page.chkSkipDuplicates.Checked;
-        _settings.PresetMessageFilter = page.txtPresetMessageFilter.Text.Trim();
+        settings.SavePath = page.txtSavePath.Text.Trim();
+        settings.FromDate = page.dtFrom.Value.Date;
+        settings.ToDate = page.dtTo.Value.Date;
+        settings.DownloadAttachments = page.chkDownloadAttachments.Checked;
+        settings.SkipDuplicates = page.chkSkipDuplicates.Checked;
+        settings.PresetMessageFilter = page.txtPresetMessageFilter.Text.Trim();
     }
 
     /// <summary>
@@ -107,7 +105,7 @@ public sealed partial class MainForm
     {
         try
         {
-            ReadSettingsFromControls();
+            ReadSettingsFromControls(_settings);
             JsonStore.Save(AppPaths.SettingsFile, _settings);
             LoadSettingsIntoControls();
             _log.Info("Nastavení uloženo.");

@@ -32,6 +32,7 @@ public sealed partial class MainForm : Form
         downloadPage.btnDeleteLocalMessages.Kind = AppButtonKind.Danger;
         messagesPage.btnDeleteServerMessage.Kind = AppButtonKind.Danger;
         InitializeSettingsAndLogPages();
+        InitializeDownloadPage();
 
         AppTheme.ApplyVisuals(this);
         ShowPage(downloadPage);

@@ -51,6 +51,8 @@ internal static class Ui
             JsonStore.Save(AppPaths.SettingsFile, settings);
         }
 
+        // As under Application.Run, the program's awaits continue on the UI thread.
+        SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
         var form = new MainForm(filter);
         form.Show();
         Application.DoEvents();
