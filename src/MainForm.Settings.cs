@@ -160,6 +160,7 @@ public sealed partial class MainForm
         messagesPage.cmbDetailMessagePreviewMode.SelectedItem = mode;
         _loadingSettings = false;
         SaveSettingsFile();
+        _ = ShowSelectedMessageAsync();
     }
 
     private void BrowseSavePath()

@@ -33,9 +33,11 @@ public sealed partial class MainForm : Form
         messagesPage.btnDeleteServerMessage.Kind = AppButtonKind.Danger;
         InitializeSettingsAndLogPages();
         InitializeDownloadPage();
+        InitializeMessagesPage();
 
         AppTheme.ApplyVisuals(this);
-        ShowPage(downloadPage);
+        ShowPage(_startupFilter.Length > 0 ? messagesPage : downloadPage);
+
         RestoreWindowPlacement();
         _log.Info("Aplikace spuštěna.");
     }

@@ -18,6 +18,6 @@ work=$(mktemp -d)
 export HOME="$work/home" XDG_CONFIG_HOME="$work/home/.config" XDG_DATA_HOME="$work/home/.local/share" MONO_IOMAP=all
 mkdir -p "$XDG_CONFIG_HOME" "$XDG_DATA_HOME"
 imap=$(bash tests/imap-server.sh)
-trap 'dovecot -c "$imap/dovecot.conf" stop 2>/dev/null || true' EXIT
+trap 'dovecot -c "$imap/dovecot.conf" stop 2>/dev/null; rm -rf "$work"' EXIT
 out=tests/MailDeskHelper.Tests/bin/Debug/net48
 xvfb-run -a -s "-screen 0 1400x900x24" mono "$out/xunit.console.exe" "$out/MailDeskHelper.Tests.dll" -parallel none -noshadow "$@"

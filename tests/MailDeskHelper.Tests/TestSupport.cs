@@ -59,3 +59,29 @@ internal static class Ui
         return form;
     }
 }
+
+/// <summary>
+/// Answers each modal dialog (message boxes, error dialogs) that opens while it lives, keeping
+/// the dialogs' captions.
+/// </summary>
+internal sealed class DialogWatcher : IDisposable
+{
+    private readonly System.Windows.Forms.Timer _timer = new() { Interval = 50 };
+
+    public DialogWatcher(DialogResult answer)
+    {
+        _timer.Tick += (_, _) =>
+        {
+            foreach (var form in Application.OpenForms.Cast<Form>().Where(x => x.Modal).ToList())
+            {
+                Captions.Add(form.Text);
+                form.DialogResult = answer;
+            }
+        };
+        _timer.Start();
+    }
+
+    public List<string> Captions { get; } = new();
+
+    public void Dispose() => _timer.Dispose();
+}
