@@ -62,6 +62,73 @@ public static class DentistPlusIntegrationService
         return QueryPatientsAsync(connectionString, sql, cancellationToken, parameters);
     }
 
+    public static async Task TestConnectionAsync(string connectionString, CancellationToken cancellationToken)
+    {
+        using var connection = new SqlConnection(connectionString);
+        await connection.OpenAsync(cancellationToken);
+        using var command = new SqlCommand("SELECT COUNT(*) FROM dbo.Patients", connection);
+        await command.ExecuteScalarAsync(cancellationToken);
+    }
+
+    /// <summary>
+    /// One document row per file, all in one transaction.
+    /// </summary>
+    public static async Task InsertDocumentsAsync(
+        string connectionString,
+        DentistPlusPatientRow patient,
+        IReadOnlyList<AttachmentRecord> attachments,
+        string description,
+        string userName,
+        CancellationToken cancellationToken)
+    {
+        const string sql = """
+            INSERT INTO dbo.PatientDocuments (PatientId, FileName, ContentType, Content, Description, CreatedAt, CreatedBy)
+            VALUES (@patientId, @fileName, @contentType, @content, @description, @createdAt, @createdBy)
+            """;
+        using var connection = new SqlConnection(connectionString);
+        await connection.OpenAsync(cancellationToken);
+        using var transaction = connection.BeginTransaction();
+        foreach (var attachment in attachments)
+        {
+            using var command = new SqlCommand(sql, connection, transaction);
+            command.Parameters.AddWithValue("@patientId", patient.Id);
+            command.Parameters.AddWithValue("@fileName", attachment.FileName);
+            command.Parameters.AddWithValue("@contentType", attachment.ContentType);
+            command.Parameters.Add("@content", System.Data.SqlDbType.VarBinary, -1).Value = File.ReadAllBytes(attachment.FilePath);
+            command.Parameters.AddWithValue("@description", description);
+            command.Parameters.AddWithValue("@createdAt", DateTime.Now);
+            command.Parameters.AddWithValue("@createdBy", userName);
+            await command.ExecuteNonQueryAsync(cancellationToken);
+        }
+
+        transaction.Commit();
+    }
+
+    /// <summary>
+    /// One note row; ExaminationGuid is set when the patient came from today's list.
+    /// </summary>
+    public static async Task InsertNoteAsync(
+        string connectionString,
+        DentistPlusPatientRow patient,
+        string text,
+        string userName,
+        CancellationToken cancellationToken)
+    {
+        const string sql = """
+            INSERT INTO dbo.PatientNotes (PatientId, ExaminationGuid, Text, CreatedAt, CreatedBy)
+            VALUES (@patientId, @examinationGuid, @text, @createdAt, @createdBy)
+            """;
+        using var connection = new SqlConnection(connectionString);
+        await connection.OpenAsync(cancellationToken);
+        using var command = new SqlCommand(sql, connection);
+        command.Parameters.AddWithValue("@patientId", patient.Id);
+        command.Parameters.AddWithValue("@examinationGuid", (object?)patient.ExaminationGuid ?? DBNull.Value);
+        command.Parameters.AddWithValue("@text", text);
+        command.Parameters.AddWithValue("@createdAt", DateTime.Now);
+        command.Parameters.AddWithValue("@createdBy", userName);
+        await command.ExecuteNonQueryAsync(cancellationToken);
+    }
+
     private static async Task<List<DentistPlusPatientRow>> QueryPatientsAsync(
         string connectionString,
         string sql,

@@ -34,6 +34,7 @@ public sealed partial class MainForm : Form
         InitializeSettingsAndLogPages();
         InitializeDownloadPage();
         InitializeMessagesPage();
+        InitializeDentistPlus();
 
         AppTheme.ApplyVisuals(this);
         ShowPage(_startupFilter.Length > 0 ? messagesPage : downloadPage);
