@@ -98,6 +98,7 @@ public sealed partial class MainForm : Form
             return;
         }
 
+        _downloadCts?.Cancel();
         var bounds = WindowState == FormWindowState.Normal ? Bounds : RestoreBounds;
         _settings.WindowLeft = bounds.Left;
         _settings.WindowTop = bounds.Top;
