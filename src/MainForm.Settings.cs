@@ -103,34 +103,32 @@ public sealed partial class MainForm
     /// </summary>
     internal bool SaveSettings()
     {
+        ReadSettingsFromControls(_settings);
+        if (!SaveSettingsFile())
+        {
+            return false;
+        }
+
+        LoadSettingsIntoControls();
+        _log.Info("Nastavení uloženo.");
+        return true;
+    }
+
+    /// <summary>
+    /// Writes the settings as they are; settings made outside the Save buttons (theme, preview
+    /// mode) use it directly, without the page's unsaved fields.
+    /// </summary>
+    private bool SaveSettingsFile()
+    {
         try
         {
-            ReadSettingsFromControls(_settings);
             JsonStore.Save(AppPaths.SettingsFile, _settings);
-            LoadSettingsIntoControls();
-            _log.Info("Nastavení uloženo.");
             return true;
         }
         catch (Exception ex)
         {
             AppExceptionHandler.Show(this, _log, "Uložení nastavení selhalo", ex);
             return false;
-        }
-    }
-
-    /// <summary>
-    /// Settings made outside the Save buttons (theme, preview mode) are written at once, without the
-    /// page's unsaved fields.
-    /// </summary>
-    private void SaveSettingsFile()
-    {
-        try
-        {
-            JsonStore.Save(AppPaths.SettingsFile, _settings);
-        }
-        catch (Exception ex)
-        {
-            AppExceptionHandler.Show(this, _log, "Uložení nastavení selhalo", ex);
         }
     }
 
