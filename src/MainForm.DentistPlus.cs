@@ -43,7 +43,7 @@ public sealed partial class MainForm
             SetDentistPlusStatus("?", AppTheme.Muted, "ConnectionString načten, spojení zatím neověřeno.");
             return true;
         }
-        catch (ArgumentException ex)
+        catch (Exception ex) when (ex is ArgumentException or FormatException)
         {
             _dentistPlusUser = string.Empty;
             _dentistPlusDescription = string.Empty;

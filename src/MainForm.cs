@@ -15,6 +15,7 @@ public sealed partial class MainForm : Form
     public MainForm(string startupFilter = "")
     {
         _startupFilter = startupFilter;
+        AppPaths.Ensure();
         _settings = JsonStore.Load(AppPaths.SettingsFile, new AppSettings());
         AppTheme.SetCurrentTheme(_settings.ThemeId);
         InitializeComponent();

@@ -33,6 +33,16 @@ public class DentistPlusTests
     }
 
     [Fact]
+    public void BadValueInTheConnectionStringIsReportedOnTheCard()
+    {
+        const string connectionString = "Server=127.0.0.1;Database=Ordinace;Connect Timeout=abc";
+        using var form = Ui.OpenMainForm(settings: new AppSettings { DentistPlusConnectionString = connectionString });
+        var page = form.connectionPage;
+        var error = Assert.Throws<FormatException>(() => new Microsoft.Data.SqlClient.SqlConnectionStringBuilder(connectionString));
+        Assert.Equal(("-", "!", error.Message), (page.lblDentistPlusServer.Text, page.lblDentistPlusStatusIcon.Text, page.lblDentistPlusStatus.Text));
+    }
+
+    [Fact]
     public void SendButtonsTellTheUserWhenThereIsNothingToSend()
     {
         var user = ImapTestServer.NewUser();

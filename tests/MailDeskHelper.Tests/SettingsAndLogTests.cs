@@ -51,7 +51,7 @@ public class SettingsAndLogTests
     public void LegacyPlainPasswordLoadsAndTheNextSaveDropsIt()
     {
         File.Delete(AppPaths.IndexFile);
-        AppPaths.Ensure();
+        Directory.CreateDirectory(AppPaths.RoamingDataRoot);
         File.WriteAllText(AppPaths.SettingsFile, "{ \"Email\": \"a@b.cz\", \"Password\": \"stare-heslo\", \"SecondaryAccount\": { \"Email\": \"c@d.cz\", \"Password\": \"druhe-stare\" } }");
 
         using var form = new MainForm();
@@ -62,6 +62,36 @@ public class SettingsAndLogTests
         var json = File.ReadAllText(AppPaths.SettingsFile);
         Assert.DoesNotContain("stare", json);
         Assert.DoesNotContain("\"Password\"", json);
+    }
+
+    [Fact]
+    public void LegacyImapStahovacDataIsMigratedBeforeTheSettingsLoad()
+    {
+        var legacyRoaming = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), AppPaths.LegacyAppName);
+        var legacyLocal = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), AppPaths.LegacyAppName);
+        Directory.CreateDirectory(legacyRoaming);
+        Directory.CreateDirectory(legacyLocal);
+        File.WriteAllText(Path.Combine(legacyRoaming, "settings.json"), "{ \"Email\": \"test@example.cz\", \"Password\": \"stare-heslo\", \"Host\": \"127.0.0.1\", \"Port\": 10143, \"UseSsl\": false, \"SavePath\": \"/tmp/stara-posta\", \"FromDate\": \"2025-01-01T00:00:00\" }");
+        File.WriteAllText(Path.Combine(legacyLocal, "index.json"), "[ { \"Id\": \"1\", \"Uid\": 1, \"Subject\": \"Stará zpráva\", \"Date\": \"2025-02-03T09:00:00+01:00\" } ]");
+        try
+        {
+            var form = Ui.OpenMainForm();
+            var page = form.connectionPage;
+            Assert.Equal(("test@example.cz", "stare-heslo", "/tmp/stara-posta"), (page.txtEmail.Text, page.txtPassword.Text, page.txtSavePath.Text));
+            form.btnNavMessages.PerformClick();
+            Assert.Equal("Stará zpráva", Assert.Single(form.messagesPage.lvMessages.Items.Cast<ListViewItem>()).SubItems[3].Text);
+            form.Close();
+
+            var json = File.ReadAllText(AppPaths.SettingsFile);
+            Assert.Contains("\"Email\": \"test@example.cz\"", json);
+            Assert.Contains("\"PasswordEncrypted\": \"dpapi:", json);
+            Assert.DoesNotContain("stare-heslo", json);
+        }
+        finally
+        {
+            Directory.Delete(legacyRoaming, recursive: true);
+            Directory.Delete(legacyLocal, recursive: true);
+        }
     }
 
     [Fact]
