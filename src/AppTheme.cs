@@ -361,7 +361,7 @@ public static class AppTheme
         // Swapping to the preferred family would drop that weight, so such fonts are forced to
         // Bold to keep their emphasis.
         var fontFamilyName = font.FontFamily.Name;
-        if (fontFamilyName.Contains("Semi", StringComparison.OrdinalIgnoreCase)
+        if (fontFamilyName.Contains("Semibold", StringComparison.OrdinalIgnoreCase)
             || fontFamilyName.Contains("Demi", StringComparison.OrdinalIgnoreCase)
             || fontFamilyName.Contains("Bold", StringComparison.OrdinalIgnoreCase))
         {
@@ -586,7 +586,7 @@ public static class AppTheme
         // The text is inset 8 pixels on each side to match the grid cell padding.
         var bounds = Rectangle.Inflate(e.Bounds, -8, 0);
         var text = e.Header?.Text ?? string.Empty;
-        var font = DefaultFont ?? SystemFonts.MessageBoxFont ?? new Font(FallbackFontFamily, 9F);
+        using var font = DefaultFont ?? SystemFonts.MessageBoxFont ?? new Font(FallbackFontFamily, 9F);
         TextRenderer.DrawText(
             e.Graphics,
             text,

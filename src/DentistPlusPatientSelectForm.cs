@@ -17,6 +17,7 @@ public sealed partial class DentistPlusPatientSelectForm : Form
     private readonly string _connectionDescription;
     private readonly CancellationTokenSource _loadCts = new();
     private readonly System.Windows.Forms.Timer _searchTimer = new() { Interval = 250 };
+    private readonly Font _lastNameFont = AppTheme.CreateFont(9.5f, FontStyle.Bold);
     private const int MaxDisplayedCardIndexRows = 300;
     private List<DentistPlusPatientRow> _patients = [];
     private bool _isLoadingPatients;
@@ -142,6 +143,7 @@ public sealed partial class DentistPlusPatientSelectForm : Form
     {
         _searchTimer.Stop();
         _searchTimer.Dispose();
+        _lastNameFont.Dispose();
         _loadCts.Cancel();
         _loadCts.Dispose();
         base.OnFormClosed(e);
@@ -594,6 +596,22 @@ public sealed partial class DentistPlusPatientSelectForm : Form
 
     private void ConfirmSelection()
     {
+        // Text typed within the debounce window has not filtered the grid yet, so the pending
+        // search runs first. A card index search starts a load, and the check below then drops
+        // this confirmation.
+        if (_searchTimer.Enabled)
+        {
+            _searchTimer.Stop();
+            if (CurrentMode == DentistPlusPatientSelectionMode.PatientCardIndex)
+            {
+                _ = LoadPatientsAsync();
+            }
+            else
+            {
+                FillPatientList();
+            }
+        }
+
         // Enter or a double-click during a load is ignored for the same reason.
         if (_isLoadingPatients)
         {
@@ -804,7 +822,7 @@ public sealed partial class DentistPlusPatientSelectForm : Form
 
         if (dgvPatients.Columns[e.ColumnIndex] == colPatientLastName)
         {
-            e.CellStyle.Font = AppTheme.CreateFont(9.5f, FontStyle.Bold);
+            e.CellStyle.Font = _lastNameFont;
         }
     }
 

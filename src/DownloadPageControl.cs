@@ -135,7 +135,7 @@ public sealed class DownloadPageControl : UserControl
             tableLayoutPanel1.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 10F));
             tableLayoutPanel1.Controls.Add(cardMetricSize, 8, 1);
             tableLayoutPanel1.Controls.Add(cardMetricStatus, 0, 1);
-            tableLayoutPanel1.Controls.Add(lblDownload, 1, 0);
+            tableLayoutPanel1.Controls.Add(lblDownload, 2, 0);
             tableLayoutPanel1.Controls.Add(cardMetricMessages, 2, 1);
             tableLayoutPanel1.Controls.Add(lblDownloadTitle, 0, 0);
             tableLayoutPanel1.Controls.Add(cardMetricAttachments, 4, 1);

@@ -232,7 +232,7 @@ public static class ProtectedSettingsValue
     private static byte[] UnprotectBytes(byte[] encryptedBytes, byte[]? entropy)
     {
         var input = DataBlob.FromBytes(encryptedBytes);
-        var entropyBlob = DataBlob.FromBytes(entropy!);
+        var entropyBlob = DataBlob.FromBytes(entropy ?? Array.Empty<byte>());
         var output = new DataBlob();
 
         try
