@@ -17,7 +17,7 @@ public sealed partial class DentistPlusPatientSelectForm : Form
     private readonly string _connectionDescription;
     private readonly CancellationTokenSource _loadCts = new();
     private readonly System.Windows.Forms.Timer _searchTimer = new() { Interval = 250 };
-    private readonly Font _lastNameFont = AppTheme.CreateFont(9.5f, FontStyle.Bold);
+    private readonly Font _lastNameFont = AppTheme.CreateFont(AppTheme.FontSizeDefault, FontStyle.Bold);
     private const int MaxDisplayedCardIndexRows = 300;
     private List<DentistPlusPatientRow> _patients = [];
     private bool _isLoadingPatients;
@@ -787,8 +787,7 @@ public sealed partial class DentistPlusPatientSelectForm : Form
         // which restarts the debounce.
         var start = txtSearch.SelectionStart;
         var length = txtSearch.SelectionLength;
-        var currentText = txtSearch.Text;
-        txtSearch.Text = currentText
+        txtSearch.Text = txtSearch.Text
             .Remove(start, length)
             .Insert(start, character.ToString());
         txtSearch.SelectionStart = start + 1;
